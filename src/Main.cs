@@ -24,6 +24,14 @@ namespace PrerequisiteCheck
 		int m_count = 0;
 		int m_this_height = 0;
 
+		public Main()
+		{
+			InitializeComponent();
+			linkLabel2.Links.Add(0, kDefaultUrl32_64.Length, kDefaultUrl32_64);
+			linkLabel3.Links.Add(0, kCodecPackUrl.Length, kCodecPackUrl);
+			linkLabel4.Links.Add(0, kCodecPackUrl.Length, kCodecPackUrl);
+		}
+
 		void CheckTimerTick(object sender, EventArgs e)
 		{
 			// This is a one-shot timer. It is disabled before the check so the check runs once
@@ -116,6 +124,9 @@ namespace PrerequisiteCheck
 					labelInstalledCodecPack.Visible = false;
 					linkLabel2.Visible = false;
 					picSetupCodecPack.Visible = false;
+					labelInstalledKLite.Visible = false;
+					linkLabel4.Visible = false;
+					picVerifyCodecPack.Visible = false;
 					// Clearing the waiting text before the resize makes SetLabelToBelowIcon use
 					// the smaller 118 px margin.
 					lbWaitingForCodecPackInstall.Text = "";
